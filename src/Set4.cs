@@ -71,6 +71,7 @@ public class Set4 : Camara {
 			// these lookups.
 			_camara.Camara.transform.GetChild(0).GetChild(0).rotation = _toma[_camara.Camara.name]["Over Shoulder"].OrientacionTriposte;
 			_camara.Camara.transform.GetChild(0).GetChild(0).GetChild(0).GetChild(0).rotation = _toma[_camara.Camara.name]["Over Shoulder"].OrientacionTrilit;
+			_camara.Camara.transform.GetChild(0).GetChild(0).position = _toma[_camara.Camara.name]["Over Shoulder"].PosicionTriposte;
 			// fieldOfView takes the Zoom value directly, in degrees, so a lower Zoom gives a
 			// narrower view.
 			_camara.Camara.transform.GetChild(0).GetChild(0).GetChild(0).GetChild(0).GetChild(0).GetChild(0).GetComponent<Camera>().fieldOfView = _toma[_camara.Camara.name]["Over Shoulder"].Zoom;

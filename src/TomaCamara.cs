@@ -19,7 +19,7 @@ public class TomaCamara  {
 	}
 	
 	/// <summary>
-	/// Stored with the other values, but CambiarOver in Set4 does not apply it.
+	/// World position of the tripod post, set after Posicion so that the root move does not shift it.
 	/// </summary>
 	public Vector3 PosicionTriposte {
 		get;
