@@ -87,7 +87,7 @@ namespace UnityEngine
 	{
 		readonly List<Transform> _hijos = new List<Transform>();
 
-		public Transform parent { get; private set; }
+		internal Transform parent { get; private set; }
 		public Vector3 localPosition { get; set; }
 		public Quaternion localRotation { get; set; } = Quaternion.Euler(0, 0, 0);
 
