@@ -42,16 +42,17 @@ public static class Estudio
 			{
 				string[] partes = palabra.Split('=');
 				string eje = Ejes.FirstOrDefault(e => e.Replace(" ", "") == partes[0]);
+				float[] numeros = partes.Length == 2 ? Numeros(partes[1]) : null;
 				if (palabra.StartsWith("*") && int.TryParse(palabra.Substring(1), out int n))
 					veces = n;
 				else if (palabra == "clicderecho")
 					derecho = true;
-				else if (partes[0] == "clic" && partes.Length == 2)
-					clic = partes[1].Split(',').Select(float.Parse).ToArray();
+				else if (partes[0] == "clic" && numeros?.Length == 2)
+					clic = numeros;
 				else if (partes[0] == "boton" && partes.Length == 2)
 					boton = partes[1];
-				else if (eje != null && partes.Length == 2)
-					ejes[eje] = float.Parse(partes[1]);
+				else if (eje != null && numeros?.Length == 1)
+					ejes[eje] = numeros[0];
 				else if (Enum.GetNames(typeof(KeyCode)).Contains(palabra))
 					teclas.Add(Enum.Parse<KeyCode>(palabra));
 				else
@@ -75,6 +76,17 @@ public static class Estudio
 			}
 		}
 		return 0;
+	}
+
+	/// <summary>The comma separated numbers of a word's value, or null when one is not a number.</summary>
+	static float[] Numeros(string valor)
+	{
+		string[] textos = valor.Split(',');
+		float[] numeros = new float[textos.Length];
+		for (int i = 0; i < textos.Length; i++)
+			if (!float.TryParse(textos[i], out numeros[i]))
+				return null;
+		return numeros;
 	}
 
 	/// <summary>Replaces every object with those of the scene.</summary>

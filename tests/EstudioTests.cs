@@ -23,6 +23,15 @@ public class EstudioTests
 	}
 
 	[Fact]
+	public void AValueThatIsNotItsNumbers_IsNotUnderstood_AndLaterClicksLandWhereAimed()
+	{
+		string salida = Jugar("Set02", "Horizontal=x", "clic=890", ToggleKeyLight);
+		Assert.Contains("Not understood: Horizontal=x", salida);
+		Assert.Contains("Not understood: clic=890", salida);
+		Assert.Contains("keyLight off", Linea(salida, "lights"));
+	}
+
+	[Fact]
 	public void Set01Backdrops_ByKeyAndByFondoButton()
 	{
 		string salida = Jugar("Set01", "Q", "clic=934,282");
