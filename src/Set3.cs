@@ -8,8 +8,8 @@ using System.Collections.Generic;
 public class Set3 : Camara
 {
 	/// <summary>
-	/// Passed to the base constructor; must match the number of "CamaraN" entries built in Start
-	/// and the count given to controlCambioCamara in Update.
+	/// Passed to the base constructor and to controlCambioCamara in Update; must match the number
+	/// of "CamaraN" entries built in Start.
 	/// </summary>
 	private const int NUMERO_DE_CAMARAS = 3;
 
@@ -105,8 +105,7 @@ public class Set3 : Camara
 	void Update ()
 	{
 		base.Update ();
-		// The 3 matches NUMERO_DE_CAMARAS for this set.
-		controlCambioCamara(3);
+		controlCambioCamara(NUMERO_DE_CAMARAS);
 		controlCambiarPosicionInicial ();
 		controlTriposte();
 		controlCambioVista();

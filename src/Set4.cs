@@ -7,7 +7,7 @@ using System.Collections.Generic;
 public class Set4 : Camara {
 
 	/// <summary>
-	/// Must match the "CamaraN" entries added in Start and the 2 passed to controlCambioCamara.
+	/// Must match the "CamaraN" entries added in Start; Update passes it to controlCambioCamara.
 	/// </summary>
 	private const int NUMERO_DE_CAMARAS = 2;
 
@@ -35,7 +35,7 @@ public class Set4 : Camara {
 	
 	void Update () {
 		base.Update ();
-		controlCambioCamara(2);
+		controlCambioCamara(NUMERO_DE_CAMARAS);
 		controlCambiarPosicionInicial ();
 		controlTriposte();
 		controlCambioVista();
