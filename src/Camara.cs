@@ -339,7 +339,7 @@ public class Camara : MonoBehaviour {
         {
 				// Matches on the root object's name, so every Camera under the chosen rig gets
 				// depth -1 and draws over the others at -2.
-				if( cam.transform.root.gameObject.name.ToString() == "Camara"+numbercamera)
+				if( cam.transform.root.gameObject.name == "Camara"+numbercamera)
 				{
 					if(numbercamera!=0)
 					{
@@ -539,7 +539,7 @@ public class Camara : MonoBehaviour {
 	//Controlaremos el zoom con las teclas de zoom in y zoom out
 	protected void controlZoomManual()
 	{
-		//Refactor - Cambiamos el zoom utilizando la propiedad field of view de la Camara
+		//Cambiamos el zoom utilizando la propiedad field of view de la Camara
 		if(Input.GetKeyDown(KeyCode.K))
 		{
 			zoomIn();
@@ -554,7 +554,7 @@ public class Camara : MonoBehaviour {
 	//Controlaremos el zoom con la rueda central del mouse
 	protected void controlZoomScrollMouse()
 	{
-		//Refactor - Cambiamos el zoom utilizando la propiedad field of view de la Camara
+		//Cambiamos el zoom utilizando la propiedad field of view de la Camara
 		if( Input.GetAxis("Mouse ScrollWheel") > 0 )
 		{
 			zoomIn();
