@@ -444,15 +444,14 @@ public class Camara : MonoBehaviour {
         {
                 if (_camaraActiva != null)
                 {
-                        float vertical = Input.GetAxis("Mouse X");
-                        // The mouse's Y axis drives tilt and its X axis drives pan, despite the
-                        // variable names.
-                        float horizontal = Input.GetAxis("Mouse Y");
+                        float horizontal = Input.GetAxis("Mouse X");
+                        // The mouse's Y axis drives tilt and its X axis drives pan.
+                        float vertical = Input.GetAxis("Mouse Y");
 
-                        if ((vertical != 0) || (horizontal != 0))
+                        if ((horizontal != 0) || (vertical != 0))
                         {
-                                _vectorRotacion = new Vector3(0, 0, vertical);
-                                _vectorRotacion2 = new Vector3(0, 0, horizontal);
+                                _vectorRotacion = new Vector3(0, 0, horizontal);
+                                _vectorRotacion2 = new Vector3(0, 0, vertical);
                                 _triposte.transform.Rotate(_vectorRotacion, Space.Self);
 
                                 // Euler angles are read back into a quaternion so the tilt can be
